@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class StarpropertyUser
+    {
+        public StarpropertyUser data { get; set; }
+    }
+}
