@@ -9,7 +9,6 @@
 using Obsalin;
 using System;
 using System.Collections.Generic;
-using Z.ExtensionMethods;
 
 namespace Obsalin
 {

@@ -55,8 +55,8 @@ namespace Obsalin
 
         public AppSettings()
         {
-            PhoneFormat = global::Module1.SERT("ঀবডব\u09B4াতব৭\u09E5০৻৽\u09E4", 1198655949);
-            FilterPhoneInitial = global::Module1.SERT("鿣", 2063572946);
+            PhoneFormat = global::Module1.Decode("ঀবডব\u09B4াতব৭\u09E5০৻৽\u09E4", 1198655949);
+            FilterPhoneInitial = global::Module1.Decode("鿣", 2063572946);
             Username = "";
             Password = "";
             IsSaveOnlyHasPhone = false;
@@ -66,7 +66,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = global::Module1.SERT("", 272295973);
+            FilterUrls = global::Module1.Decode("", 272295973);
         }
     }
 }

@@ -2,6 +2,6 @@ namespace Obsalin
 {
     public class StarpropertyUser
     {
-        public StarpropertyUser data { get; set; }
+        public StarpropertyUserData data { get; set; }
     }
 }
