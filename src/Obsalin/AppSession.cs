@@ -6,7 +6,6 @@
  * lists and counters are never touched after construction, so callers must keep them consistent
  * with the lists they hold.
  */
-using Obsalin;
 using System;
 using System.Collections.Generic;
 
@@ -18,94 +17,94 @@ namespace Obsalin
     public class AppSession
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string at;
+        private string _code;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string au;
+        private string _name;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string av;
+        private string _lastProcess;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string aw;
+        private string _searchKeyword;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string ax;
+        private string _category;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int ay;
+        private int _targetLimit;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool az;
+        private bool _isDebug;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool ba;
+        private bool _isLoadImage;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bb;
+        private int _page;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bc;
+        private int _scrollKe;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool bd;
+        private bool _isProcessing;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool be;
+        private bool _isStopScroll;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private AppSettings bf;
+        private AppSettings _cfg;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private List<LeadTarget> bg;
+        private List<LeadTarget> _targets;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private List<Lead> bh;
+        private List<Lead> _results;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private List<Log> bi;
+        private List<Log> _logs;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private List<string> bj;
+        private List<string> _listIds;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private List<string> bk;
+        private List<string> _listIdsStr;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bl;
+        private int _jmlInsert;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bm;
+        private int _jmlUpdate;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int bn;
+        private int _jmlIgnored;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private DateTime bo;
-        public string Code { get => at; set => at = value; }
-        public string Name { get => au; set => au = value; }
-        public string LastProcess { get => av; set => av = value; }
-        public string SearchKeyword { get => aw; set => aw = value; }
-        public string Category { get => ax; set => ax = value; }
+        private DateTime _lastUpdate;
+        public string Code { get => _code; set => _code = value; }
+        public string Name { get => _name; set => _name = value; }
+        public string LastProcess { get => _lastProcess; set => _lastProcess = value; }
+        public string SearchKeyword { get => _searchKeyword; set => _searchKeyword = value; }
+        public string Category { get => _category; set => _category = value; }
         /// <summary>
         /// Starts at 10 in the constructor, and nothing here enforces a range, so zero or negative
         /// values are stored as given.
         /// </summary>
-        public int TargetLimit { get => ay; set => ay = value; }
-        public bool IsDebug { get => az; set => az = value; }
-        public bool IsLoadImage { get => ba; set => ba = value; }
+        public int TargetLimit { get => _targetLimit; set => _targetLimit = value; }
+        public bool IsDebug { get => _isDebug; set => _isDebug = value; }
+        public bool IsLoadImage { get => _isLoadImage; set => _isLoadImage = value; }
         /// <summary>
         /// Page and ScrollKe both start at 1, so they count from one rather than zero.
         /// </summary>
-        public int Page { get => bb; set => bb = value; }
-        public int ScrollKe { get => bc; set => bc = value; }
+        public int Page { get => _page; set => _page = value; }
+        public int ScrollKe { get => _scrollKe; set => _scrollKe = value; }
         /// <summary>
         /// IsProcessing and IsStopScroll are plain flags with no locking, so nothing here orders
         /// reads and writes made from different threads.
         /// </summary>
-        public bool IsProcessing { get => bd; set => bd = value; }
-        public bool IsStopScroll { get => be; set => be = value; }
-        public AppSettings Cfg { get => bf; set => bf = value; }
-        public List<LeadTarget> Targets { get => bg; set => bg = value; }
-        public List<Lead> Results { get => bh; set => bh = value; }
-        public List<Log> Logs { get => bi; set => bi = value; }
+        public bool IsProcessing { get => _isProcessing; set => _isProcessing = value; }
+        public bool IsStopScroll { get => _isStopScroll; set => _isStopScroll = value; }
+        public AppSettings Cfg { get => _cfg; set => _cfg = value; }
+        public List<LeadTarget> Targets { get => _targets; set => _targets = value; }
+        public List<Lead> Results { get => _results; set => _results = value; }
+        public List<Log> Logs { get => _logs; set => _logs = value; }
         /// <summary>
         /// ListIds and ListIdsStr start empty and are separate lists, and nothing here keeps them
         /// in step with each other or with Results.
         /// </summary>
-        public List<string> ListIds { get => bj; set => bj = value; }
-        public List<string> ListIdsStr { get => bk; set => bk = value; }
+        public List<string> ListIds { get => _listIds; set => _listIds = value; }
+        public List<string> ListIdsStr { get => _listIdsStr; set => _listIdsStr = value; }
         /// <summary>
         /// JmlInsert, JmlUpdate and JmlIgnored start at zero, and SetData leaves them unchanged, so
         /// a caller that replaces Results must adjust these counts itself.
         /// </summary>
-        public int JmlInsert { get => bl; set => bl = value; }
-        public int JmlUpdate { get => bm; set => bm = value; }
-        public int JmlIgnored { get => bn; set => bn = value; }
+        public int JmlInsert { get => _jmlInsert; set => _jmlInsert = value; }
+        public int JmlUpdate { get => _jmlUpdate; set => _jmlUpdate = value; }
+        public int JmlIgnored { get => _jmlIgnored; set => _jmlIgnored = value; }
         /// <summary>
         /// Always set from DateTime.UtcNow, both in the constructor and in SetData, so compare it
         /// with UTC times, not local ones.
         /// </summary>
-        public DateTime LastUpdate { get => bo; set => bo = value; }
+        public DateTime LastUpdate { get => _lastUpdate; set => _lastUpdate = value; }
 
         /// <summary>
         /// Every list is created empty here, so code that reads Targets, Results or Logs before
