@@ -5,58 +5,58 @@ namespace Obsalin
     public class AppSettings
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bp;
+        private string _phoneFormat;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bq;
+        private string _filterPhoneInitial;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string br;
+        private string _username;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bs;
+        private string _password;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool bt;
+        private bool _isSaveOnlyHasPhone;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bu;
+        private int _intervalListMin;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bv;
+        private int _intervalListMax;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bw;
+        private int _intervalNextPageMin;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bx;
+        private int _intervalNextPageMax;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bz;
+        private int _intervalDetailMin;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int ca;
+        private int _intervalDetailMax;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cb;
+        private string _filterUrls;
 
-        public string PhoneFormat { get => bp; set => bp = value; }
-        public string FilterPhoneInitial { get => bq; set => bq = value; }
-        public string Username { get => br; set => br = value; }
-        public string Password { get => bs; set => bs = value; }
-        public bool IsSaveOnlyHasPhone { get => bt; set => bt = value; }
-        public int IntervalListMin { get => bu; set => bu = value; }
-        public int IntervalListMax { get => bv; set => bv = value; }
-        public int IntervalNextPageMin { get => bw; set => bw = value; }
-        public int IntervalNextPageMax { get => bx; set => bx = value; }
-        public int IntervalDetailMin { get => bz; set => bz = value; }
-        public int IntervalDetailMax { get => ca; set => ca = value; }
-        public string FilterUrls { get => cb; set => cb = value; }
+        public string PhoneFormat { get => _phoneFormat; set => _phoneFormat = value; }
+        public string FilterPhoneInitial { get => _filterPhoneInitial; set => _filterPhoneInitial = value; }
+        public string Username { get => _username; set => _username = value; }
+        public string Password { get => _password; set => _password = value; }
+        public bool IsSaveOnlyHasPhone { get => _isSaveOnlyHasPhone; set => _isSaveOnlyHasPhone = value; }
+        public int IntervalListMin { get => _intervalListMin; set => _intervalListMin = value; }
+        public int IntervalListMax { get => _intervalListMax; set => _intervalListMax = value; }
+        public int IntervalNextPageMin { get => _intervalNextPageMin; set => _intervalNextPageMin = value; }
+        public int IntervalNextPageMax { get => _intervalNextPageMax; set => _intervalNextPageMax = value; }
+        public int IntervalDetailMin { get => _intervalDetailMin; set => _intervalDetailMin = value; }
+        public int IntervalDetailMax { get => _intervalDetailMax; set => _intervalDetailMax = value; }
+        public string FilterUrls { get => _filterUrls; set => _filterUrls = value; }
 
         public AppSettings()
         {
-            PhoneFormat = global::Module1.Decode("ঀবডব\u09B4াতব৭\u09E5০৻৽\u09E4", 1198655949);
-            FilterPhoneInitial = global::Module1.Decode("鿣", 2063572946);
+            PhoneFormat = Module1.Decode("ঀবডব\u09B4াতব৭\u09E5০৻৽\u09E4", 1198655949);
+            FilterPhoneInitial = Module1.Decode("鿣", 2063572946);
             Username = "";
             Password = "";
             IsSaveOnlyHasPhone = false;
@@ -66,7 +66,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = global::Module1.Decode("", 272295973);
+            FilterUrls = Module1.Decode("", 272295973);
         }
     }
 }
