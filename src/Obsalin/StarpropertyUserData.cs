@@ -5,64 +5,64 @@ namespace Obsalin
     public class StarpropertyUserData
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cd;
+        private string _about;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ce;
+        private bool _anonymous;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cf;
+        private bool _hasPhone;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int cg;
+        private int _id;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private StarpropertyUserImages[] ch;
+        private StarpropertyUserImages[] _images;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ci;
+        private bool _isBanned;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cj;
+        private bool _isBusiness;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ck;
+        private bool _isPhoneVisible;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cl;
+        private string _lang;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private object cm;
+        private object _locations;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cn;
+        private string _name;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool co;
+        private bool _nameProvided;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cp;
+        private string _phone;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private StarpropertyShowroomAddress cq;
+        private StarpropertyShowroomAddress _showroomAddress;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cr;
+        private string _verificationStatus;
 
-        public string about { get => cd; set => cd = value; }
-        public bool anonymous { get => ce; set => ce = value; }
-        public bool has_phone { get => cf; set => cf = value; }
-        public int id { get => cg; set => cg = value; }
-        public StarpropertyUserImages[] images { get => ch; set => ch = value; }
-        public bool is_banned { get => ci; set => ci = value; }
-        public bool is_business { get => cj; set => cj = value; }
-        public bool is_phone_visible { get => ck; set => ck = value; }
-        public string lang { get => cl; set => cl = value; }
-        public object locations { get => cm; set => cm = value; }
-        public string name { get => cn; set => cn = value; }
-        public bool name_provided { get => co; set => co = value; }
-        public string phone { get => cp; set => cp = value; }
-        public StarpropertyShowroomAddress showroom_address { get => cq; set => cq = value; }
-        public string verification_status { get => cr; set => cr = value; }
+        public string about { get => _about; set => _about = value; }
+        public bool anonymous { get => _anonymous; set => _anonymous = value; }
+        public bool has_phone { get => _hasPhone; set => _hasPhone = value; }
+        public int id { get => _id; set => _id = value; }
+        public StarpropertyUserImages[] images { get => _images; set => _images = value; }
+        public bool is_banned { get => _isBanned; set => _isBanned = value; }
+        public bool is_business { get => _isBusiness; set => _isBusiness = value; }
+        public bool is_phone_visible { get => _isPhoneVisible; set => _isPhoneVisible = value; }
+        public string lang { get => _lang; set => _lang = value; }
+        public object locations { get => _locations; set => _locations = value; }
+        public string name { get => _name; set => _name = value; }
+        public bool name_provided { get => _nameProvided; set => _nameProvided = value; }
+        public string phone { get => _phone; set => _phone = value; }
+        public StarpropertyShowroomAddress showroom_address { get => _showroomAddress; set => _showroomAddress = value; }
+        public string verification_status { get => _verificationStatus; set => _verificationStatus = value; }
     }
 }
